@@ -26,7 +26,7 @@ public class score : MonoBehaviour {
 		{
 			scoreball ++ ;		// Increment score
 			Destroy(ball);		// Destroy lost ball
-			GameObject ballref = GameObject.Instantiate(ballPref, new Vector3(padleObj.transform.position.x + 2, padleObj.transform.position.y , 0), Quaternion.identity) as GameObject; // Add new ball
+			GameObject ballref = GameObject.Instantiate(ballPref, new Vector3(padleObj.transform.position.x + 2, padleObj.transform.position.y , 0), Quaternion.identity); // Add new ball
 			ballref.transform.parent = padleObj; // Ball come to padle
 		}
 	}
