@@ -9,7 +9,7 @@ public class enemy : MonoBehaviour {
 	/// the gap toward the ball per frame.
 	/// </summary>
 	Vector3 targetPos;			// Target position of padle
-	Vector3 playerPos;			// Better position of padle
+	Vector3 paddlePos;			// Better position of padle
 	GameObject ballobj;			// Ball object
 
 	void Update ()
@@ -25,10 +25,10 @@ public class enemy : MonoBehaviour {
 			targetPos = Vector3.Lerp(gameObject.transform.position, ballobj.transform.position, Time.deltaTime * speed);
 
 			// Move computer's pedale
-			playerPos = new Vector3(-22f, Mathf.Clamp(targetPos.y, -12.5f, 12.5f), 0);
+			paddlePos = new Vector3(-22f, Mathf.Clamp(targetPos.y, -12.5f, 12.5f), 0);
 		
 			// Update the position of computer's pedale
-			gameObject.transform.position = new Vector3(22f, playerPos.y, 0);
+			gameObject.transform.position = new Vector3(22f, paddlePos.y, 0);
 		}
 	}
 }
